@@ -1,0 +1,22 @@
+using System.IO.Ports;
+using System.Windows.Forms;
+
+namespace KetNoiDauCan {
+public partial class Form1 : Form {
+    protected override void Dispose(bool disposing){
+
+        // Controls are released only when disposing is true, never from the finalizer.
+        if (disposing){
+
+            btnExit.Dispose();
+            btnToFile.Dispose();
+            btnToSet.Dispose();
+            btnExcel.Dispose();
+            btnCloseEx.Dispose();
+            btnSetup.Dispose();
+            lstLog.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}
+}
