@@ -4,18 +4,6 @@ namespace KetNoiDauCan
     {
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Xóa các tài nguyên đang được sử dụng.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -30,11 +18,16 @@ namespace KetNoiDauCan
             this.txtRawLog = new TextBox();
             this.btnReset = new Button();
             this.btnSetup = new Button();
+            this.btnExit = new Button();
+            this.btnToFile = new Button();
+            this.btnToSet = new Button();
+            this.btnExcel = new Button();
+            this.btnCloseEx = new Button();
             this.SuspendLayout();
 
             // --- Cấu hình giao diện ---
             this.btnCan.Font = new Font("Segoe UI", 12F, FontStyle.Bold);
-            this.btnCan.Location = new Point(145, 335);
+            this.btnCan.Location = new Point(135, 335);
             this.btnCan.Name = "btnCan";
             this.btnCan.Size = new Size(110, 40);
             this.btnCan.TabIndex = 1;
@@ -75,11 +68,11 @@ namespace KetNoiDauCan
             this.txtRawLog.Name = "txtRawLog";
             this.txtRawLog.ReadOnly = true;
             this.txtRawLog.ScrollBars = ScrollBars.Vertical;
-            this.txtRawLog.Size = new Size(400, 212);
+            this.txtRawLog.Size = new Size(470, 212);
             this.txtRawLog.TabIndex = 5;
 
             this.btnReset.Font = new Font("Segoe UI", 12F, FontStyle.Bold);
-            this.btnReset.Location = new Point(265, 335);
+            this.btnReset.Location = new Point(255, 335);
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new Size(110, 40);
             this.btnReset.TabIndex = 6;
@@ -88,7 +81,7 @@ namespace KetNoiDauCan
             this.btnReset.Click += new EventHandler(this.btnReset_Click);
 
             this.btnSetup.Font = new Font("Segoe UI", 12F, FontStyle.Bold);
-            this.btnSetup.Location = new Point(25, 335);
+            this.btnSetup.Location = new Point(15, 335);
             this.btnSetup.Name = "btnSetup";
             this.btnSetup.Size = new Size(110, 40);
             this.btnSetup.TabIndex = 7;
@@ -96,10 +89,20 @@ namespace KetNoiDauCan
             this.btnSetup.UseVisualStyleBackColor = true;
             this.btnSetup.Click += new EventHandler(this.btnSetup_Click);
 
+            this.btnExit.Font = new Font("Segoe UI", 12F, FontStyle.Bold);
+            this.btnExit.Location = new Point(375, 335);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new Size(110, 40);
+            this.btnExit.TabIndex = 8;
+            this.btnExit.Text = "THOÁT";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new EventHandler(this.btnExit_Click);
+
             // --- Cấu hình Form chính ---
             this.AutoScaleDimensions = new SizeF(7F, 15F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(434, 391);
+            this.ClientSize = new Size(500, 391);
+            this.Controls.Add(this.btnExit);
             this.Controls.Add(this.btnSetup);
             this.Controls.Add(this.btnReset);
             this.Controls.Add(this.txtRawLog);
@@ -128,5 +131,10 @@ namespace KetNoiDauCan
         private TextBox txtRawLog;
         private Button btnReset;
         private Button btnSetup;
+        private Button btnExit;
+        private Button btnToFile;
+        private Button btnToSet;
+        private Button btnExcel;
+        private Button btnCloseEx;
     }
 }

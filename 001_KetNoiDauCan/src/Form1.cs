@@ -200,6 +200,12 @@ namespace KetNoiDauCan
             }
         }
 
+        private void btnExit_Click(object? sender, EventArgs e)
+        {
+            // FormClosing then closes the port.
+            this.Close();
+        }
+
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_serialPort != null && _serialPort.IsOpen)

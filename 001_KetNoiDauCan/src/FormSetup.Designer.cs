@@ -4,15 +4,6 @@ namespace KetNoiDauCan
     {
         private System.ComponentModel.IContainer components = null;
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -31,6 +22,10 @@ namespace KetNoiDauCan
             this.lblComPort = new Label();
             this.lblTitle = new Label();
             this.btnSave = new Button();
+            this.btnRefresh = new Button();
+            this.btnCancel = new Button();
+            this.lblDot = new Label();
+            this.lblStatus = new Label();
             this.SuspendLayout();
 
             // ComboBox chọn loại đầu cân
@@ -146,11 +141,31 @@ namespace KetNoiDauCan
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
 
+            this.btnRefresh.Font = new Font("Segoe UI", 11F, FontStyle.Bold);
+            this.btnRefresh.Location = new Point(20, 290);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new Size(100, 35);
+            this.btnRefresh.TabIndex = 14;
+            this.btnRefresh.Text = "LÀM MỚI";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
+
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Font = new Font("Segoe UI", 11F, FontStyle.Bold);
+            this.btnCancel.Location = new Point(270, 290);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(80, 35);
+            this.btnCancel.TabIndex = 15;
+            this.btnCancel.Text = "HỦY";
+            this.btnCancel.UseVisualStyleBackColor = true;
+
             // Cửa sổ
             this.AutoScaleDimensions = new SizeF(7F, 15F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(102, 205, 170);
             this.ClientSize = new Size(384, 341);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnRefresh);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.cboIndicatorModel);
             this.Controls.Add(this.lblIndicatorModel);
@@ -192,5 +207,9 @@ namespace KetNoiDauCan
         private Label lblComPort;
         private Label lblTitle;
         private Button btnSave;
+        private Button btnRefresh;
+        private Button btnCancel;
+        private Label lblDot;
+        private Label lblStatus;
     }
 }

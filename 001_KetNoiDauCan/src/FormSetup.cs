@@ -24,13 +24,7 @@ namespace KetNoiDauCan
 
         private void FormSetup_Load(object? sender, EventArgs e)
         {
-            // Nạp danh sách cổng COM hiện hữu
-            string[] ports = SerialPort.GetPortNames();
-            cboComPort.Items.AddRange(ports);
-            foreach (string p in ports) if (!cboComPort.Items.Contains(p)) cboComPort.Items.Add(p);
-            // The saved port is added even when it is not present now, so it stays selectable.
-            if (!cboComPort.Items.Contains(SelectedPort)) cboComPort.Items.Add(SelectedPort);
-            cboComPort.SelectedItem = SelectedPort;
+            LoadComPorts();
 
             // Nạp Tốc độ Baudrate
             cboBaudRate.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "19200", "38400" });
@@ -54,6 +48,24 @@ namespace KetNoiDauCan
             // Nạp Loại đầu cân linh hoạt
             cboIndicatorModel.Items.AddRange(new object[] { "Yaohua A9 (Continuous)", "Khác (Chỉ lọc số)" });
             cboIndicatorModel.SelectedItem = SelectedModel;
+        }
+
+        // Dùng chung cho Load và nút LÀM MỚI
+        private void LoadComPorts()
+        {
+            // Nạp danh sách cổng COM hiện hữu
+            cboComPort.Items.Clear();
+            string[] ports = SerialPort.GetPortNames();
+            cboComPort.Items.AddRange(ports);
+            foreach (string p in ports) if (!cboComPort.Items.Contains(p)) cboComPort.Items.Add(p);
+            // The saved port is added even when it is not present now, so it stays selectable.
+            if (!cboComPort.Items.Contains(SelectedPort)) cboComPort.Items.Add(SelectedPort);
+            cboComPort.SelectedItem = SelectedPort;
+        }
+
+        private void btnRefresh_Click(object? sender, EventArgs e)
+        {
+            LoadComPorts();
         }
 
         private void btnSave_Click(object? sender, EventArgs e)

@@ -8,13 +8,17 @@ public partial class Form1 : Form {
         // Controls are released only when disposing is true, never from the finalizer.
         if (disposing){
 
+            if (components != null)
+            {
+                components.Dispose();
+            }
             btnExit.Dispose();
             btnToFile.Dispose();
             btnToSet.Dispose();
             btnExcel.Dispose();
             btnCloseEx.Dispose();
             btnSetup.Dispose();
-            lstLog.Dispose();
+            txtRawLog.Dispose();
         }
         base.Dispose(disposing);
     }

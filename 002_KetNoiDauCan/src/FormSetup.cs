@@ -6,31 +6,25 @@ namespace KetNoiDauCan {
 /// Setup dialog whose Selected values hold the serial and model settings chosen by the user,
 /// exposed read-only to callers.
 /// </summary>
-public class FormSetup : Form {
-    public string SelectedPort { get; private set; }
-    public int SelectedBaudRate { get; private set; }
-    public int SelectedDataBits { get; private set; }
-    public string SelectedParity { get; private set; }
-    public string SelectedStopBits { get; private set; }
-    public string SelectedModel { get; private set; }
-
-    ComboBox cmbPort, cmbBaud, cmbDataBits, cmbParity, cmbStopBit, cmbModel;
-    Button btnRefresh, btnConnect, btnCancel;
-    Label lblDot, lblStatus;
+public partial class FormSetup : Form {
 
     protected override void Dispose(bool disposing){
 
         // Child controls are released only on an explicit dispose; on the finalizer path other
         // managed objects may already be gone.
         if(disposing){
-        cmbPort.Dispose();
-        cmbBaud.Dispose();
-        cmbDataBits.Dispose();
-        cmbParity.Dispose();
-        cmbStopBit.Dispose();
-        cmbModel.Dispose();
+        if (components != null)
+        {
+            components.Dispose();
+        }
+        cboComPort.Dispose();
+        cboBaudRate.Dispose();
+        cboDataBit.Dispose();
+        cboParity.Dispose();
+        cboStopBit.Dispose();
+        cboIndicatorModel.Dispose();
         btnRefresh.Dispose();
-        btnConnect.Dispose();
+        btnSave.Dispose();
         btnCancel.Dispose();
         lblDot.Dispose();
         lblStatus.Dispose(); 
