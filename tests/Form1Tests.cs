@@ -105,7 +105,8 @@ namespace KetNoiDauCan.Tests
                 WaitFor(() => Log(form).Contains("+002000"));
                 Click(form, "btnCan");
                 Assert.Equal("1234", Weight(form));
-                Assert.Single(Log(form).Split('\n'), line => line.Contains("[ĐÃ KHÓA SỐ CÂN] Giá trị chốt: 1234 kg"));
+                Assert.Single(Log(form).Split('\n'), line => line.Contains("[ĐÃ KHÓA SỐ CÂN]"));
+                Assert.Contains("[ĐÃ KHÓA SỐ CÂN] Giá trị chốt: 1234 kg", Log(form));
 
                 Click(form, "btnReset");
                 Assert.Contains("[MỞ KHÓA]", Log(form));
@@ -177,7 +178,7 @@ namespace KetNoiDauCan.Tests
                     StartIndicator(UsbPort);
                     Click(setup, "btnRefresh");
                     Assert.Contains(UsbPort, ports.Items.Cast<string>());
-                    Assert.Single(ports.Items.Cast<string>(), name => name == "COM3");
+                    Assert.Equal(ports.Items.Cast<string>().Distinct(), ports.Items.Cast<string>());
                     Assert.Equal("COM3", ports.SelectedItem);
                     Click(setup, "btnCancel");
                 });
@@ -235,7 +236,8 @@ namespace KetNoiDauCan.Tests
 
         /// <summary>
         /// Runs the action inside the message loop once a form of that type is open, so that a
-        /// modal dialog or Application.Run can be driven; a failure closes the form and is kept.
+        /// modal dialog or Application.Run can be driven. The action must close the form; a failure
+        /// closes it and is kept.
         /// </summary>
         private void RunWhenOpen<T>(Action<T> action) where T : Form
         {
@@ -248,11 +250,13 @@ namespace KetNoiDauCan.Tests
                 try
                 {
                     action(form);
+                    if (form.Visible && form.DialogResult == DialogResult.None) throw new InvalidOperationException(typeof(T).Name + " is still open");
                 }
                 catch (Exception error)
                 {
                     _uiErrors.Add(error);
-                    form.Close();
+                    if (form.Modal) form.Close();
+                    else Application.ExitThread();
                 }
             };
             timer.Start();
