@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.IO.Ports;
 using System.Windows.Forms;
-using KetNoiDauCan;
 using Xunit;
 
 namespace KetNoiDauCan.Tests
@@ -12,7 +11,7 @@ namespace KetNoiDauCan.Tests
     /// </summary>
     public class Form1Tests : IDisposable
     {
-        private const string UsbPort = "/dev/ttyUSB0";
+        private const string UsbPort = "/dev/ttyUSB9";
         private readonly List<Exception> _uiErrors = new List<Exception>();
         private readonly List<Process> _feeders = new List<Process>();
 
