@@ -119,7 +119,7 @@ namespace KetNoiDauCan.Tests
             Process indicator = StartIndicator(UsbPort);
             using (Form1 form = Show())
             {
-                RunWhenOpen<FormSetup>(setup =>
+                InSetup(form, setup =>
                 {
                     Assert.Equal(new[] { "COM3", "9600", "8", "None", "1", "Yaohua A9 (Continuous)" },
                         new[] { "cboComPort", "cboBaudRate", "cboDataBit", "cboParity", "cboStopBit", "cboIndicatorModel" }.Select(name => setup.Controls[name].Text));
@@ -129,7 +129,6 @@ namespace KetNoiDauCan.Tests
                     Pick(setup, "cboStopBit", "2");
                     Click(setup, "btnSave");
                 });
-                Click(form, "btnSetup");
 
                 Assert.Contains("Đã thay đổi cấu hình. Đang kết nối lại...\r\n", Log(form));
                 Assert.Contains($"KẾT NỐI THÀNH CÔNG: {UsbPort} (19200)", Log(form));
@@ -146,22 +145,20 @@ namespace KetNoiDauCan.Tests
             Process indicator = StartIndicator("COM3");
             using (Form1 form = Show())
             {
-                RunWhenOpen<FormSetup>(setup =>
+                InSetup(form, setup =>
                 {
                     Pick(setup, "cboBaudRate", "19200");
                     Click(setup, "btnCancel");
                 });
-                Click(form, "btnSetup");
 
                 Assert.DoesNotContain("Đã thay đổi cấu hình", Log(form));
                 Send(indicator, "1234\n");
                 WaitFor(() => Weight(form) == "1234");
-                RunWhenOpen<FormSetup>(setup =>
+                InSetup(form, setup =>
                 {
                     Assert.Equal("9600", setup.Controls["cboBaudRate"].Text);
                     Click(setup, "btnCancel");
                 });
-                Click(form, "btnSetup");
             }
         }
 
@@ -170,7 +167,7 @@ namespace KetNoiDauCan.Tests
         {
             using (Form1 form = Show())
             {
-                RunWhenOpen<FormSetup>(setup =>
+                InSetup(form, setup =>
                 {
                     ComboBox ports = (ComboBox)setup.Controls["cboComPort"];
                     Assert.DoesNotContain(UsbPort, ports.Items.Cast<string>());
@@ -181,7 +178,6 @@ namespace KetNoiDauCan.Tests
                     Assert.Equal("COM3", ports.SelectedItem);
                     Click(setup, "btnCancel");
                 });
-                Click(form, "btnSetup");
             }
         }
 
@@ -259,6 +255,15 @@ namespace KetNoiDauCan.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Opens the setup dialog with CẤU HÌNH and runs the action in it.
+        /// </summary>
+        private void InSetup(Form1 form, Action<FormSetup> action)
+        {
+            RunWhenOpen(action);
+            Click(form, "btnSetup");
         }
 
         private void RecordUiError(object sender, ThreadExceptionEventArgs e) => _uiErrors.Add(e.Exception);
