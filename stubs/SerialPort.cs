@@ -11,6 +11,7 @@ namespace System.IO.Ports
     {
         private readonly MemoryStream _received = new MemoryStream();
         private FileStream? _device;
+        private readonly object _raising = new object();
 
         public string PortName { get; set; } = "COM1";
         public int BaudRate { get; set; } = 9600;
@@ -54,6 +55,8 @@ namespace System.IO.Ports
             _device = null;
             device?.Dispose();
             DiscardInBuffer();
+            // As the real port does, Close waits for a DataReceived handler that is running.
+            lock (_raising) { }
         }
 
         public string ReadExisting()
@@ -89,7 +92,13 @@ namespace System.IO.Ports
                         _received.Write(chunk, 0, count);
                         enough = _received.Length >= ReceivedBytesThreshold;
                     }
-                    if (enough) DataReceived?.Invoke(this, args);
+                    if (enough)
+                    {
+                        lock (_raising)
+                        {
+                            if (_device == device) DataReceived?.Invoke(this, args);
+                        }
+                    }
                 }
             }
             catch (IOException)

@@ -192,6 +192,34 @@ namespace KetNoiDauCan.Tests
             Assert.False(PortIsOpen(form));
         }
 
+        [Fact]
+        public void ExitDoesNotHangWhileAFrameWaitsForTheWindow()
+        {
+            Process indicator = StartIndicator("COM3");
+            Form1 form = null;
+            Exception error = null;
+            // On its own thread, so that a hang fails the test.
+            Thread window = new Thread(() =>
+            {
+                try
+                {
+                    form = Show();
+                    Send(indicator, "1234\n");
+                    WaitFor(() => Weight(form) == "1234");
+                    Thread.Sleep(500); // busy while the next frame comes
+                    Click(form, "btnExit");
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            }) { IsBackground = true };
+            window.Start();
+            Assert.True(window.Join(TimeSpan.FromSeconds(20)), "THOÁT hangs");
+            Assert.Null(error);
+            Assert.True(form.IsDisposed);
+        }
+
         // ---- helpers ----
 
         private static Form1 Show()

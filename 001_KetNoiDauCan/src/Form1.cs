@@ -92,7 +92,7 @@ namespace KetNoiDauCan
         // ==========================================
         private void btnSetup_Click(object? sender, EventArgs e)
         {
-            FormSetup setupForm = new FormSetup(_comPort, _baudRate, _dataBits, _parity, _stopBits, _indicatorModel);
+            using FormSetup setupForm = new FormSetup(_comPort, _baudRate, _dataBits, _parity, _stopBits, _indicatorModel);
             if (setupForm.ShowDialog() == DialogResult.OK)
             {
                 // Nếu người dùng lưu cấu hình, tiến hành cập nhật tham số và kết nối lại
@@ -147,8 +147,9 @@ namespace KetNoiDauCan
                 port.DiscardInBuffer(); 
 
                 // DataReceived runs on a worker thread, so the controls are updated on the UI
-                // thread.
-                this.Invoke(new MethodInvoker(delegate
+                // thread. BeginInvoke does not wait for it: Close on the UI thread waits for this
+                // handler.
+                this.BeginInvoke(new MethodInvoker(delegate
                 {
                     DisplayRawLog(rawData);
                     ParseRunningWeight(rawData);
