@@ -182,18 +182,7 @@ namespace KetNoiDauCan.Tests
         }
 
         [Fact]
-        public void ExitClosesTheWindowAndThePort()
-        {
-            StartIndicator("COM3");
-            Form1 form = Show();
-            Assert.True(PortIsOpen(form));
-            Click(form, "btnExit");
-            Assert.True(form.IsDisposed);
-            Assert.False(PortIsOpen(form));
-        }
-
-        [Fact]
-        public void ExitDoesNotHangWhileAFrameWaitsForTheWindow()
+        public void ExitClosesTheWindowAndThePortWhileAFrameWaitsForIt()
         {
             Process indicator = StartIndicator("COM3");
             Form1 form = null;
@@ -204,6 +193,7 @@ namespace KetNoiDauCan.Tests
                 try
                 {
                     form = Show();
+                    Assert.True(PortIsOpen(form));
                     Send(indicator, "1234\n");
                     WaitFor(() => Weight(form) == "1234");
                     Thread.Sleep(500); // busy while the next frame comes
@@ -218,6 +208,7 @@ namespace KetNoiDauCan.Tests
             Assert.True(window.Join(TimeSpan.FromSeconds(20)), "THOÁT hangs");
             Assert.Null(error);
             Assert.True(form.IsDisposed);
+            Assert.False(PortIsOpen(form));
         }
 
         // ---- helpers ----
