@@ -1,4 +1,3 @@
-using System.IO.Ports;
 using System.Windows.Forms;
 
 namespace KetNoiDauCan {
@@ -13,21 +12,21 @@ public partial class FormSetup : Form {
         // Child controls are released only on an explicit dispose; on the finalizer path other
         // managed objects may already be gone.
         if(disposing){
-        if (components != null)
-        {
-            components.Dispose();
-        }
-        cboComPort.Dispose();
-        cboBaudRate.Dispose();
-        cboDataBit.Dispose();
-        cboParity.Dispose();
-        cboStopBit.Dispose();
-        cboIndicatorModel.Dispose();
-        btnRefresh.Dispose();
-        btnSave.Dispose();
-        btnCancel.Dispose();
-        lblDot.Dispose();
-        lblStatus.Dispose(); 
+            if (components != null)
+            {
+                components.Dispose();
+            }
+            cboComPort.Dispose();
+            cboBaudRate.Dispose();
+            cboDataBit.Dispose();
+            cboParity.Dispose();
+            cboStopBit.Dispose();
+            cboIndicatorModel.Dispose();
+            btnRefresh.Dispose();
+            btnSave.Dispose();
+            btnCancel.Dispose();
+            lblDot.Dispose();
+            lblStatus.Dispose();
         }
         // Always called last so the base Form tears down its own handle and remaining components.
         base.Dispose(disposing);
