@@ -64,11 +64,11 @@ namespace KetNoiDauCan
                 // Thiết lập StopBits
                 switch (_stopBits)
                 {
-                    case "1": _serialPort.StopBits = System.IO.Ports.StopBits.One; break;
-                    case "2": _serialPort.StopBits = System.IO.Ports.StopBits.Two; break;
-                    case "1.5": _serialPort.StopBits = System.IO.Ports.StopBits.OnePointFive; break;
+                    case "1": _serialPort.StopBits = StopBits.One; break;
+                    case "2": _serialPort.StopBits = StopBits.Two; break;
+                    case "1.5": _serialPort.StopBits = StopBits.OnePointFive; break;
                     // Any stop-bit text other than "2" or "1.5" falls back to one stop bit.
-                    default: _serialPort.StopBits = System.IO.Ports.StopBits.One; break;
+                    default: _serialPort.StopBits = StopBits.One; break;
                 }
 
                 // Nhận sự kiện ngay khi có 1 byte để hứng đầy đủ chuỗi (độ dài dao động theo từng trọng lượng)
@@ -171,7 +171,7 @@ namespace KetNoiDauCan
             // Control characters are shown as markers, and each LF also starts a new log line:
             // "+001234\r\n" shows as "+001234[CR][LF]".
             string logEntry = data.Replace("\r", "[CR]").Replace("\n", "[LF]\r\n");
-            txtRawLog.AppendText($"{logEntry}");
+            txtRawLog.AppendText(logEntry);
         }
         private void ParseRunningWeight(string rawData)
         {
